@@ -96,8 +96,7 @@ namespace LawFirm
             };
 
 
-            // The bound 12 matches dt's length; a larger bound throws ArgumentOutOfRangeException.
-            for (int i = 0; i < 12; i++)
+            for (int i = 0; i < dt.Count; i++)
             {
                 // Next excludes its upper bound, so values run from 50 to 99 percent.
                 var dataPoint = new Visifire.Charts.DataPoint()
